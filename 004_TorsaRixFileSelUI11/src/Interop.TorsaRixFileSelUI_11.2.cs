@@ -71,6 +71,10 @@ namespace TorsaRixFileSelUI_11 {
                 Monitor.Exit(this);
             }
         }
+        event __FileSelUI_FileSelectedEventHandler __FileSelUI_Event.FileSelected {
+            add { this.add_FileSelected(value); }
+            remove { this.remove_FileSelected(value); }
+        }
         public __FileSelUI_EventProvider(object RCWObj) {
             this.m_ConnectionPointContainer = (IConnectionPointContainer)RCWObj;
         }

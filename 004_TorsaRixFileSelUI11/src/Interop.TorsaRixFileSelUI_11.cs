@@ -75,6 +75,16 @@ namespace TorsaRixFileSelUI_11 {
         public virtual extern void SelectAll();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x6007001c)]
         public virtual extern void DeSelectAll();
+        // Events
+        public virtual extern event __FileSelUI_FileSelectedEventHandler FileSelected;
+    }
+
+    /// <summary>
+    /// The coclass interface: it carries _FileSelUI's IID, and new FileSelUI() creates
+    /// FileSelUIClass.
+    /// </summary>
+    [ComImport, Guid("DBB17AF7-F063-4226-B10B-166ED8E4B6B1"), CoClass(typeof(FileSelUIClass))]
+    public interface FileSelUI : _FileSelUI, __FileSelUI_Event {
     }
 
     /// <summary>
@@ -116,6 +126,16 @@ namespace TorsaRixFileSelUI_11 {
     public interface __FileSelUI {
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall), DispId(1)]
         void FileSelected([In, Out] ref int lProjectID);
+    }
+
+    /// <summary>
+    /// The managed view of the __FileSelUI events; subscribing goes through
+    /// __FileSelUI_EventProvider.
+    /// </summary>
+    [ComEventInterface(typeof(__FileSelUI), typeof(__FileSelUI_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
+    public interface __FileSelUI_Event {
+        // Events
+        event __FileSelUI_FileSelectedEventHandler FileSelected;
     }
 
     // Events
