@@ -19,15 +19,14 @@ namespace Stubs
         }
 
         /// <summary>What AxHost.ConnectionPointCookie does: advises the sink on the control's
-        /// connection point for the event interface, and returns the cookie.</summary>
-        public static int Connect(object control, object sink, Type eventInterface)
+        /// connection point for the event interface.</summary>
+        public static void Connect(object control, object sink, Type eventInterface)
         {
             Guid iid = eventInterface.GUID;
             IConnectionPoint point;
             ((IConnectionPointContainer)control).FindConnectionPoint(ref iid, out point);
             int cookie;
             point.Advise(sink, out cookie);
-            return cookie;
         }
     }
 }

@@ -25,10 +25,8 @@ namespace Stubs
             events = new ConnectionPoint(this, typeof(__FileManUI));
         }
 
-        /// <summary>The mode the control was last put in, and its bNoInit.</summary>
-        public string Mode { get; private set; }
+        /// <summary>The bNoInit of the last ControlInSpecificLocationMode.</summary>
         public bool NoInit { get; private set; }
-        public string Connection { get; private set; }
 
         public bool StatusBarVisible { get; set; }
         public bool ToolbarVisible { get; set; }
@@ -50,12 +48,11 @@ namespace Stubs
         public string GetCurrentProjectDescription { get { return currentProjectDescription; } }
 
         /// <summary>Goes to the location; a known location's description is written back.</summary>
-        private bool EnterMode(string mode, ref int lLocationID, ref string strDescription)
+        private bool EnterMode(ref int lLocationID, ref string strDescription)
         {
             string known;
             if (locations.TryGetValue(lLocationID, out known))
                 strDescription = known;
-            Mode = mode;
             currentLocationID = lLocationID;
             currentLocationDescription = strDescription;
             return true;
@@ -63,31 +60,31 @@ namespace Stubs
 
         public bool ControlInSaveFileMode(ref int lLocationID, ref string strDescription)
         {
-            return EnterMode("SaveFile", ref lLocationID, ref strDescription);
+            return EnterMode(ref lLocationID, ref strDescription);
         }
 
         public bool ControlInSelectFileMode(ref int lLocationID, ref string strDescription)
         {
-            return EnterMode("SelectFile", ref lLocationID, ref strDescription);
+            return EnterMode(ref lLocationID, ref strDescription);
         }
 
         public bool ControlInRootMode()
         {
             int root = 0;
             string description = "";
-            return EnterMode("Root", ref root, ref description);
+            return EnterMode(ref root, ref description);
         }
 
         public bool ControlInUserMode(ref string strUserID, ref string strUserDescription)
         {
             int user = 0;
-            return EnterMode("User " + strUserID, ref user, ref strUserDescription);
+            return EnterMode(ref user, ref strUserDescription);
         }
 
         public bool ControlInSpecificLocationMode(ref int lLocationID, ref string strDescription, ref bool bNoInit)
         {
             NoInit = bNoInit;
-            return EnterMode("SpecificLocation", ref lLocationID, ref strDescription);
+            return EnterMode(ref lLocationID, ref strDescription);
         }
 
         public void AddAdditionalSpecificLocation(ref int lLocationID, ref string strDescription)
@@ -97,7 +94,6 @@ namespace Stubs
 
         public bool SetupConnection(ref string strServer, ref string strUser, ref string strPassWord, ref string strCatalog, ref bool bSQLSecurity)
         {
-            Connection = string.Format("{0}/{1} ({2})", strServer, strCatalog, bSQLSecurity ? "SQL login " + strUser : "Windows login");
             Initialized = !string.IsNullOrEmpty(strServer) && !string.IsNullOrEmpty(strCatalog);
             return Initialized;
         }

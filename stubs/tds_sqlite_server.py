@@ -5,7 +5,7 @@ Only what the project's code sends over System.Data.SqlClient: PRELOGIN (no encr
 LOGIN7 (any user and password; the catalog must be one given on the command line), SQL batches
 holding one statement, and parameterized commands (sp_executesql with int and nvarchar values).
 Each catalog is DIR/CATALOG.sqlite, created from its schema file when the file is missing.
-Result sets, row counts and SQLite's errors go back as TDS tokens.
+Result sets (int and nvarchar columns), row counts and SQLite's errors go back as TDS tokens.
 
     python3 stubs/tds_sqlite_server.py --port 14330 --data DIR MatrixProject=schema.sql ...
 """
@@ -15,10 +15,10 @@ import socketserver
 import sqlite3
 import struct
 
-PRELOGIN, LOGIN7, SQLBATCH, RPC, ATTENTION, REPLY = 0x12, 0x10, 0x01, 0x03, 0x06, 0x04
+PRELOGIN, LOGIN7, SQLBATCH, RPC, REPLY = 0x12, 0x10, 0x01, 0x03, 0x04
 PACKET_SIZE = 4096
 COLLATION = bytes([0x09, 0x04, 0xD0, 0x00, 0x34])  # Latin1_General_CI_AS
-INTN, FLTN, NVARCHAR, VARBINARY = 0x26, 0x6D, 0xE7, 0xA5
+INTN, NVARCHAR = 0x26, 0xE7
 CATALOGS = {}  # lower-case name -> (name, sqlite file)
 
 
@@ -43,27 +43,21 @@ def column_type(values):
     values = [v for v in values if v is not None]
     if values and all(isinstance(v, int) for v in values):
         return INTN, 4 if all(-2**31 <= v < 2**31 for v in values) else 8
-    if values and all(isinstance(v, (int, float)) for v in values):
-        return FLTN, 8
-    if values and all(isinstance(v, bytes) for v in values):
-        return VARBINARY, 8000
     return NVARCHAR, 8000
 
 
 def type_info(kind, size):
-    if kind in (INTN, FLTN):
+    if kind == INTN:
         return bytes([kind, size])
-    return bytes([kind]) + struct.pack("<H", size) + (COLLATION if kind == NVARCHAR else b"")
+    return bytes([kind]) + struct.pack("<H", size) + COLLATION
 
 
 def value(kind, size, v):
-    if kind in (INTN, FLTN):
-        if v is None:
-            return b"\x00"
-        return bytes([size]) + (struct.pack("<d", v) if kind == FLTN else v.to_bytes(size, "little", signed=True))
+    if kind == INTN:
+        return b"\x00" if v is None else bytes([size]) + v.to_bytes(size, "little", signed=True)
     if v is None:
         return b"\xff\xff"
-    data = v if kind == VARBINARY else str(v).encode("utf-16-le")
+    data = str(v).encode("utf-16-le")
     return struct.pack("<H", len(data)) + data
 
 
@@ -107,8 +101,6 @@ class Session(socketserver.BaseRequestHandler):
                 self.run(data[struct.unpack_from("<I", data)[0]:].decode("utf-16-le"), {})
             elif kind == RPC:
                 self.rpc(data)
-            elif kind == ATTENTION:
-                self.send(done(0x20))
 
     def login(self, data):
         offset, length = struct.unpack_from("<HH", data, 68)

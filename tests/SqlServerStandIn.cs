@@ -2,13 +2,11 @@ using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 
 namespace Tests
 {
     /// <summary>
-    /// Starts stubs/tds_sqlite_server.py on a free port with a new data folder, serving the
+    /// Starts stubs/tds_sqlite_server.py on a free port (port 0) with a new data folder, serving the
     /// program's two catalogs, and stops it when disposed.
     /// </summary>
     public sealed class SqlServerStandIn : IDisposable
@@ -22,13 +20,9 @@ namespace Tests
 
         public SqlServerStandIn()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
             string sql = Path.Combine(AppContext.BaseDirectory, "sql");
-            process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --port {1} --data \"{2}\" {3}=\"{4}\" {5}=\"{6}\"",
-                Path.Combine(AppContext.BaseDirectory, "tds_sqlite_server.py"), port, data,
+            process = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" --port 0 --data \"{1}\" {2}=\"{3}\" {4}=\"{5}\"",
+                Path.Combine(AppContext.BaseDirectory, "tds_sqlite_server.py"), data,
                 MatrixProject, Path.Combine(sql, "MatrixProject.sql"), OrderRegistration, Path.Combine(sql, "MxOrderReg.sql")))
             { UseShellExecute = false, RedirectStandardOutput = true });
             Server = process.StandardOutput.ReadLine().Substring("listening on ".Length);
