@@ -114,10 +114,11 @@ namespace Tests
         }
 
         [Fact]
-        public void FileSelUIEventProviderCallsEachHandlerUntilRemoved()
+        public void FileSelUIEventProviderCallsEachHandlerUntilRemovedOrDisposed()
         {
             var control = new FileSelUI11();
-            var events = (__FileSelUI_Event)EventProvider(typeof(__FileSelUI_Event), control);
+            var provider = EventProvider(typeof(__FileSelUI_Event), control);
+            var events = (__FileSelUI_Event)provider;
             var calls = new List<string>();
             TorsaRixFileSelUI_11.__FileSelUI_FileSelectedEventHandler first = (ref int id) => { calls.Add("first " + id); id += 1; };
             TorsaRixFileSelUI_11.__FileSelUI_FileSelectedEventHandler second = (ref int id) => { calls.Add("second " + id); id += 10; };
@@ -132,6 +133,11 @@ namespace Tests
             calls.Clear();
             control.SelectNode(ref project);
             Assert.Equal(new[] { "second 16" }, calls);
+
+            ((IDisposable)provider).Dispose();
+            calls.Clear();
+            control.SelectNode(ref project);
+            Assert.Empty(calls);
         }
     }
 }

@@ -79,6 +79,22 @@ namespace TorsaRixFileSelUI_11 {
             this.m_ConnectionPointContainer = (IConnectionPointContainer)RCWObj;
         }
         public void Dispose() {
+            // Unadvises every sink still advised and releases the connection point; failures are
+            // swallowed, since this also runs at teardown.
+            Monitor.Enter(this);
+            try {
+                if (this.m_ConnectionPoint != null) {
+                    foreach (__FileSelUI_SinkHelper helper in this.m_aEventSinkHelpers) {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                }
+            }
+            catch (Exception) {
+            }
+            finally {
+                Monitor.Exit(this);
+            }
             GC.SuppressFinalize(this);
         }
     }
