@@ -1,9 +1,9 @@
 // Stand-in for the FileManUI ActiveX control (not the control; there is no COM here). It keeps
-// its view flags, its connection, and its current location and project; the modes set the
-// current location from their arguments. Acting as the user, the example or a test raises its
-// seven notifications to the advised __FileManUI sinks through the Raise methods, which return
-// through their ref parameters what the sinks wrote back. Members no caller drives have plain
-// bodies.
+// its view flags (SetupConnection sets Initialized) and its current location and project; the
+// modes set the current location from their arguments. Acting as the user, the example or a test
+// raises its seven notifications to the advised __FileManUI sinks through the Raise methods,
+// which return through their ref parameters what the sinks wrote back. Members no caller drives
+// have plain bodies.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices.ComTypes;
