@@ -15,14 +15,14 @@ namespace TorsaRixFileSelUI_11 {
         public __FileSelUI_FileSelectedEventHandler m_FileSelectedDelegate;
         public int m_dwCookie;
 
-        public void FileSelected(ref int a) {
+        public void FileSelected(ref int lProjectID) {
             // The delegate is copied to a local first, so a handler removed between the null test
             // and the call cannot cause a null invocation.
             __FileSelUI_FileSelectedEventHandler handler = this.m_FileSelectedDelegate;
             if (handler != null) {
                 // The project id is passed by reference, so a handler's change to it flows back to
                 // the control.
-                handler(ref a);
+                handler(ref lProjectID);
                 return;
             }
             // If no handler is attached, the event is dropped and the control sees no error.
