@@ -10,10 +10,8 @@ namespace TorsaRixFileSelUI_11 {
         private ArrayList m_aEventSinkHelpers;
         private IConnectionPoint m_ConnectionPoint;
         private void Init() {
-            IConnectionPoint pCP = null;
             Guid g = new Guid(0xc6d15c18, 0xd4f9, 0x4832, 0x82, 0x96, 1, 0xe4, 0xfb, 0x84, 0x62, 0xbd);
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out pCP);
-            this.m_ConnectionPoint = (IConnectionPoint)pCP;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new ArrayList();
         }
         public void add_FileSelected(__FileSelUI_FileSelectedEventHandler eventHandler) {
@@ -51,10 +49,8 @@ namespace TorsaRixFileSelUI_11 {
                         // Only the first matching helper is removed, so a handler added twice
                         // needs two removes; the break keeps the index valid after RemoveAt.
                         if ((helper.m_FileSelectedDelegate != null) && helper.m_FileSelectedDelegate.Equals(eventHandler)) {
-                            int dwCookie;
                             this.m_aEventSinkHelpers.RemoveAt(i);
-                            dwCookie = helper.m_dwCookie;
-                            this.m_ConnectionPoint.Unadvise(dwCookie);
+                            this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
                             // count was read before RemoveAt, so 1 means the list is now empty;
                             // releasing and nulling lets the next add call Init again.
                             if (count == 1) {

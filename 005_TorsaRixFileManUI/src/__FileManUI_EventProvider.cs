@@ -15,11 +15,9 @@ namespace TorsaRixFileManUI {
 		private ArrayList m_aEventSinkHelpers;
 		private IConnectionPoint m_ConnectionPoint;
 		private void Init() {
-			IConnectionPoint pICP = null;
 			// Identifies the event interface whose connection point the container is asked for.
 			Guid mgid = new Guid(0x54C9C62B, 0x0730, 0x4C10, 0xAA, 0xA6, 0x54, 0x45, 0x88, 0xD7, 0xF5, 0xA1);
-			m_ConnectionPointContainer.FindConnectionPoint(ref mgid, out pICP);
-			m_ConnectionPoint = (IConnectionPoint)pICP;
+			m_ConnectionPointContainer.FindConnectionPoint(ref mgid, out m_ConnectionPoint);
 			// A new list is needed each time because the previous one was set to null when the
 			// connection point was released.
 			m_aEventSinkHelpers = new ArrayList();
