@@ -418,8 +418,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("FileManSessionProjectsGetLocalCopy", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p3 = this.ocx.FileManSessionProjectsGetLocalCopy(ref hwnd, ref vProjectID, ref strTargetPath);
-            return p3;
+            return this.ocx.FileManSessionProjectsGetLocalCopy(ref hwnd, ref vProjectID, ref strTargetPath);
         }
 
         /// <summary>
@@ -432,8 +431,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ControlInSaveFileMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p2 = this.ocx.ControlInSaveFileMode(ref lLocationID, ref strDescription);
-            return p2;
+            return this.ocx.ControlInSaveFileMode(ref lLocationID, ref strDescription);
         }
 
         public virtual bool ControlInSelectFileMode(ref int lLocationID, ref string strDescription)
@@ -442,8 +440,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ControlInSelectFileMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p2 = this.ocx.ControlInSelectFileMode(ref lLocationID, ref strDescription);
-            return p2;
+            return this.ocx.ControlInSelectFileMode(ref lLocationID, ref strDescription);
         }
 
         public virtual bool ControlInRootMode()
@@ -452,8 +449,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ControlInRootMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p0 = this.ocx.ControlInRootMode();
-            return p0;
+            return this.ocx.ControlInRootMode();
         }
 
         public virtual bool ControlInUserMode(ref string strUserID, ref string strUserDescription)
@@ -462,8 +458,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ControlInUserMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p2 = this.ocx.ControlInUserMode(ref strUserID, ref strUserDescription);
-            return p2;
+            return this.ocx.ControlInUserMode(ref strUserID, ref strUserDescription);
         }
 
         public virtual bool ControlInSpecificLocationMode(ref int lLocationID, ref string strDescription)
@@ -481,9 +476,6 @@ namespace AxTorsaRixFileManUI
             // Slot 2 is bNoInit, fixed at true. Whatever the control writes back into it is
             // dropped.
             paramsArray[2] = true;
-            // The cast does not copy anything. paramsArrayRet is the same array, so Invoke's
-            // write-backs are visible through either name.
-            object[] paramsArrayRet = (object[])paramsArray;
             System.Type classType = typeof(TorsaRixFileManUI._FileManUI);
             // The method is looked up by name on _FileManUI, so renaming it on the interface makes
             // this return null and the Invoke below fail.
@@ -492,13 +484,13 @@ namespace AxTorsaRixFileManUI
             // lLocationID or strDescription. That is why the values are copied back by hand below.
             // The return value is unboxed as bool, so any other return type from the control would
             // throw InvalidCastException here.
-            bool p3 = ((bool)(invokeMember.Invoke(this.ocx, paramsArrayRet)));
+            bool returnValue = ((bool)(invokeMember.Invoke(this.ocx, paramsArray)));
             // Copy back only after Invoke has returned, because before the call these slots still
             // hold the input values. The (int) and (string) casts assume the control leaves each
             // slot's type unchanged.
-            lLocationID = ((int)(paramsArrayRet[0]));
-            strDescription = ((string)(paramsArrayRet[1]));
-            return p3;
+            lLocationID = ((int)(paramsArray[0]));
+            strDescription = ((string)(paramsArray[1]));
+            return returnValue;
         }
 
         /// <summary>
@@ -511,8 +503,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ControlInSpecificLocationMode", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p3 = this.ocx.ControlInSpecificLocationMode(ref lLocationID, ref strDescription, ref bNoInit);
-            return p3;
+            return this.ocx.ControlInSpecificLocationMode(ref lLocationID, ref strDescription, ref bNoInit);
         }
 
         public virtual void RefreshTreeView()
@@ -561,8 +552,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetupLanguage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object p1 = this.ocx.SetupLanguage(ref vLanguageFile);
-            return p1;
+            return this.ocx.SetupLanguage(ref vLanguageFile);
         }
 
         public virtual bool CreateEmptyFileInCurrentLocation(ref string strFileName, ref string strExtentionName)
@@ -571,8 +561,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateEmptyFileInCurrentLocation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p2 = this.ocx.CreateEmptyFileInCurrentLocation(ref strFileName, ref strExtentionName);
-            return p2;
+            return this.ocx.CreateEmptyFileInCurrentLocation(ref strFileName, ref strExtentionName);
         }
 
         /// <summary>
@@ -585,8 +574,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("AddFileToCurrentLocation", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p2 = this.ocx.AddFileToCurrentLocation(ref strFilePath, ref bSilent);
-            return p2;
+            return this.ocx.AddFileToCurrentLocation(ref strFilePath, ref bSilent);
         }
 
         public virtual void RefreshListView()
@@ -608,8 +596,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetupConnection", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool p5 = this.ocx.SetupConnection(ref strServer, ref strUser, ref strPassWord, ref strCatalog, ref bSQLSecurity);
-            return p5;
+            return this.ocx.SetupConnection(ref strServer, ref strUser, ref strPassWord, ref strCatalog, ref bSQLSecurity);
         }
 
         public virtual object GetCSSString()
@@ -618,8 +605,7 @@ namespace AxTorsaRixFileManUI
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetCSSString", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object p0 = this.ocx.GetCSSString();
-            return p0;
+            return this.ocx.GetCSSString();
         }
 
         /// <summary>
