@@ -74,8 +74,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetExcelReference", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetExcelReference();
-            return returnValue;
+            return this.ocx.GetExcelReference();
         }
 
         public virtual bool GetWordReference()
@@ -84,8 +83,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetWordReference", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.GetWordReference();
-            return returnValue;
+            return this.ocx.GetWordReference();
         }
 
         /// <summary>
@@ -98,8 +96,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateDocument", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.CreateDocument(ref vSjabloonName);
-            return returnValue;
+            return this.ocx.CreateDocument(ref vSjabloonName);
         }
 
         public virtual bool SetDocumentAsActive(ref string sDocumentName)
@@ -108,8 +105,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SetDocumentAsActive", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.SetDocumentAsActive(ref sDocumentName);
-            return returnValue;
+            return this.ocx.SetDocumentAsActive(ref sDocumentName);
         }
 
         public virtual void AddMailMergeProperty(ref string name, ref string value)
@@ -136,8 +132,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("DoWordMailMerge", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.DoWordMailMerge();
-            return returnValue;
+            return this.ocx.DoWordMailMerge();
         }
 
         public virtual bool ExportMergeFile(ref string sTargetFile)
@@ -146,8 +141,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("ExportMergeFile", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.ExportMergeFile(ref sTargetFile);
-            return returnValue;
+            return this.ocx.ExportMergeFile(ref sTargetFile);
         }
 
         public virtual string SaveDocument(ref string sFilename)
@@ -156,8 +150,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SaveDocument", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.SaveDocument(ref sFilename);
-            return returnValue;
+            return this.ocx.SaveDocument(ref sFilename);
         }
 
         public virtual string CreateWorkBook()
@@ -169,16 +162,14 @@ namespace AxSolbeTo
             // Reflection calls the control's single CreateWorkBook with an empty string as the
             // template name. Any value the control writes back to that ref slot lands in this
             // array and is dropped.
-            object[] temp_array = new object[1];
-            temp_array[0] = "";
-            object[] _parameters = temp_array;
+            object[] _parameters = new object[1];
+            _parameters[0] = "";
             System.Type type = typeof(SolbeTo._OfficeHelper11);
             // This lookup by name alone needs exactly one public CreateWorkBook on the interface
             // type. Adding an overload there would make GetMethod throw an ambiguous-match
             // exception.
             System.Reflection.MethodInfo methodInfo = type.GetMethod("CreateWorkBook");
-            string returnValue = ((string)(methodInfo.Invoke(this.ocx, _parameters)));
-            return returnValue;
+            return ((string)(methodInfo.Invoke(this.ocx, _parameters)));
         }
 
         /// <summary>
@@ -191,8 +182,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("CreateWorkBook", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string returnValue = this.ocx.CreateWorkBook(ref sSjabloonName);
-            return returnValue;
+            return this.ocx.CreateWorkBook(ref sSjabloonName);
         }
 
         public virtual void DocumentVerbergen(ref string strDocName)
@@ -281,8 +271,7 @@ namespace AxSolbeTo
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("MakenConnectie", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            bool returnValue = this.ocx.MakenConnectie(ref strServer, ref strGebruiker, ref strWachtWoord, ref strCatalog, ref bSQLSecurity);
-            return returnValue;
+            return this.ocx.MakenConnectie(ref strServer, ref strGebruiker, ref strWachtWoord, ref strCatalog, ref bSQLSecurity);
         }
 
         protected override void CreateSink()
@@ -295,7 +284,7 @@ namespace AxSolbeTo
                 // goes on.
                 this.cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(SolbeTo.__OfficeHelper11));
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
             }
         }
@@ -308,7 +297,7 @@ namespace AxSolbeTo
                 // teardown of the host running in that case.
                 this.cookie.Disconnect();
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
             }
         }
@@ -321,7 +310,7 @@ namespace AxSolbeTo
                 // below then throws InvalidActiveXStateException instead of reaching the control.
                 this.ocx = ((SolbeTo._OfficeHelper11)(this.GetOcx()));
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
             }
         }
