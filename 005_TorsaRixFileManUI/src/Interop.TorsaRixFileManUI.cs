@@ -6,7 +6,7 @@ namespace TorsaRixFileManUI {
     /// ControlInSpecificLocationMode has exactly one overload here, because AxFileManUI finds it by
     /// name through reflection.
     /// </summary>
-    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(((short)(0)))]
+    [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
     public interface _FileManUI {
         
         [global::System.Runtime.InteropServices.DispIdAttribute(1073938444)]
@@ -101,7 +101,7 @@ namespace TorsaRixFileManUI {
     /// __FileManUI_EventProvider, which connects one sink per handler.
     /// </summary>
     [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(global::TorsaRixFileManUI.__FileManUI), typeof(global::TorsaRixFileManUI.__FileManUI_EventProvider))]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public interface __FileManUI_Event {
         
