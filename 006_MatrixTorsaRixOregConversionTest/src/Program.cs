@@ -35,16 +35,16 @@ namespace Matrix.TorsaRix.OregConversionTest
                 Console.ReadKey();
                 return;
             }
-            mxpserver = args[0].ToString();
-            mxpdb = args[1].ToString();
-            mxoserver = args[2].ToString();
-            mxodb = args[3].ToString();
+            mxpserver = args[0];
+            mxpdb = args[1];
+            mxoserver = args[2];
+            mxodb = args[3];
             // A fifth argument switches both databases from Windows login to SQL login; a sixth
             // supplies the password, and any extra arguments beyond six leave the password empty.
             if (args.Length >= 5)   //Mixed security
-                mxuser = args[4].ToString();
+                mxuser = args[4];
             if (args.Length == 6)
-                mxpassword = args[5].ToString();
+                mxpassword = args[5];
             Console.WriteLine("Connecting with MxP database '{0}' on sever '{1}'", mxpdb, mxpserver);
             mxplayer = InitTorsaRix();
             if (mxplayer != null)
